@@ -36,6 +36,32 @@ namespace Sydano.Communication.Robot
             }
         }
 
+        /// <summary>
+        /// Names on the robot that the status viewer reads, and the raw value of a point that is on.
+        /// </summary>
+        public static class _FactorySP1_5
+        {
+            /// <summary>
+            /// VarValue of an operator panel point that is on.
+            /// </summary>
+            public const string Running = "True_Boolean";
+
+            /// <summary>
+            /// Name of the KAREL helper program on the robot.
+            /// </summary>
+            public const string InitVar = "FanucVarF";
+
+            /// <summary>
+            /// System variable that holds the selected file's name.
+            /// </summary>
+            public const string FileName = "$TP_DEFPROG";
+
+            /// <summary>
+            /// System variable that holds the current program's name.
+            /// </summary>
+            public const string ProgramVar = "$PGTRACECTL[1].$PROG_NAME";
+        }
+
         #endregion
 
         #region c o n s t r u c t o r   ****************************************************************
@@ -65,9 +91,9 @@ namespace Sydano.Communication.Robot
         /// </returns>
         private bool HasGuessedServiceURL()
         {
-            // A non-null address passes only when it has no "://"; GetResponse throws
+            // A non-null address passes only when it has "://"; GetResponse throws
             // FormatException unless this returns true.
-            return this.fullUrl != null && !this.fullUrl.Contains("://");
+            return this.fullUrl != null && this.fullUrl.Contains("://");
         }
         #endregion
 
@@ -219,7 +245,7 @@ namespace Sydano.Communication.Robot
 
                 if (classType != null)
                 {
-                    var propertyInfo = classType.InvokeMember("RestrictedHeaders", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.GetProperty | System.Reflection.BindingFlags.NonPublic, null, null, new object[] { });
+                    var propertyInfo = classType.GetProperty("RestrictedHeaders", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic)?.GetValue(null);
 
                     if (propertyInfo != null)
                     {

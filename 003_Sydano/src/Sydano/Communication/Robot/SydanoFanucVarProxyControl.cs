@@ -87,14 +87,14 @@ namespace Sydano.Communication.Robot {
                 }
 
                 if(varType == FRCVarType.Flag.ToString()) {
-                    FlagDialog.ValueRequestControl cntrl = new FlagDialog.ValueRequestControl();
+                    FlagDialog.FlagValueForm cntrl = new FlagDialog.FlagValueForm();
                     cntrl.ShowDialog();
                     val = cntrl.FlagValue;
                     cntrl.Dispose();
 
-                    // The flag is written as true only when the dialog returns exactly "vero". Any
+                    // The flag is written as true only when the dialog returns exactly "On". Any
                     // other text writes false.
-                    resp = SydanoFRVarProxy.Factory.CreateWriteFlagRequest(robotIp, varNum, val == "vero").GetResponse();
+                    resp = SydanoFRVarProxy.Factory.CreateWriteFlagRequest(robotIp, varNum, val == "On").GetResponse();
                     ShowMessage($"Flag[{varNum}]={val} - Operazione eseguita con {(resp.OperationOk ? "successo" : "errore")}.");
                     return;
                 }
