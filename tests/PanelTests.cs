@@ -36,12 +36,7 @@ namespace Tests
         {
             Assert.True(SydanoFRVarProxy.Factory.CreateWriteNumericRegRequest(Robot.Address, 7, "42").GetResponse().OperationOk);
 
-            string message = WithPanel(panel =>
-            {
-                Apply(panel, Robot.Address);
-                Find<NumericUpDown>(panel, "numericUpDown_varNum").Value = 7;
-                Click(panel, "button_var1");
-            });
+            string message = IoOperation(FRCVarType.NumericReg, FRCVarOperation.Read, 7, null);
 
             Assert.Equal("R[7] lettura successo con valore 42_Int", message);
         }
