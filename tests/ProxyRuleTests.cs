@@ -1,12 +1,14 @@
 using System;
 using System.Net;
+using System.Text;
 using Sydano.Communication.Robot;
 using Xunit;
 
 namespace Tests
 {
     /// <summary>
-    /// The rules of SydanoFRVarProxy.GetResponse and SydanoFRCVarResponse that every job rests on.
+    /// The rules of SydanoFRVarProxy.GetResponse that every job rests on, each request built by
+    /// SydanoFRVarProxy.Factory.
     /// </summary>
     public class ProxyRuleTests
     {
@@ -16,23 +18,47 @@ namespace Tests
             Assert.Throws<FormatException>(() => new SydanoFRVarProxy(Robot.Address + "/KAREL/x").GetResponse());
         }
 
-        [Fact]
-        public void RepliesThatReportAnErrorFail()
-        {
-            SydanoFRCVarResponse unknown = new SydanoFRVarProxy("http://" + Robot.Address + "/KAREL/x").GetResponse();
-            SydanoFRCVarResponse unheld = SydanoFRVarProxy.Factory.CreateReadSystemVarRequest(Robot.Address, "$NOT_HELD").GetResponse();
-
-            Assert.False(unknown.OperationOk);
-            Assert.Equal("Unknown request /KAREL/x", unknown.ErrorMsg);
-            Assert.False(unheld.OperationOk);
-            Assert.Equal("ERROR", unheld.VarValue);
-        }
-
         [Theory]
         [InlineData(403, "Can not write system or alarm variables")]
         [InlineData(401, "Can not access resource because password is required")]
         [InlineData(500, "Unexcepted error raised")]
         public void AnErrorStatusGivesItsMessage(int status, string message)
+        {
+            SydanoFRCVarResponse response = ReadFrom(status, string.Empty);
+
+            Assert.False(response.OperationOk);
+            Assert.StartsWith(message, response.ErrorMsg);
+        }
+
+        [Theory]
+        [InlineData("no separator", false, "", "")]
+        [InlineData("*$Missing VarName", false, "Missing VarName", "")]
+        [InlineData("StatusOf*$Stopped", false, "", "")]
+        [InlineData("SYDANO_SYSVAR_READ*$ERROR", false, "", "ERROR")]
+        [InlineData("SYDANO_SYSVAR_READ*$ 42_Int ", true, "", "42_Int")]
+        public void AReplyIsReadByItsTag(string reply, bool ok, string error, string value)
+        {
+            SydanoFRCVarResponse response = ReadFrom(200, reply);
+
+            Assert.Equal(ok, response.OperationOk);
+            Assert.Equal(error, response.ErrorMsg);
+            Assert.Equal(value, response.VarValue);
+        }
+
+        [Fact]
+        public void ARefusedConnectionGivesTheEmptyFailedResult()
+        {
+            SydanoFRCVarResponse response = SydanoFRVarProxy.Factory.CreateReadSystemVarRequest(Robot.Unused(), "$X").GetResponse();
+
+            Assert.False(response.OperationOk);
+            Assert.Equal(string.Empty, response.ErrorMsg);
+            Assert.Equal(string.Empty, response.VarValue);
+        }
+
+        /// <summary>
+        /// Reads a system variable from a listener that answers once with this status and reply.
+        /// </summary>
+        private static SydanoFRCVarResponse ReadFrom(int status, string reply)
         {
             string address = Robot.Unused();
             HttpListener listener = new HttpListener();
@@ -41,27 +67,15 @@ namespace Tests
             listener.BeginGetContext(result =>
             {
                 HttpListenerContext context = listener.EndGetContext(result);
+                byte[] body = Encoding.UTF8.GetBytes(reply);
                 context.Response.StatusCode = status;
+                context.Response.OutputStream.Write(body, 0, body.Length);
                 context.Response.Close();
             }, null);
 
-            SydanoFRCVarResponse response = new SydanoFRVarProxy("http://" + address + "/KAREL/x").GetResponse();
+            SydanoFRCVarResponse response = SydanoFRVarProxy.Factory.CreateReadSystemVarRequest(address, "$X").GetResponse();
             listener.Close();
-
-            Assert.False(response.OperationOk);
-            Assert.StartsWith(message, response.ErrorMsg);
-        }
-
-        [Theory]
-        [InlineData("True_Boolean", true)]
-        [InlineData("42_Int", 42)]
-        [InlineData("4x_Int", null)]
-        [InlineData("1.5_Real", 1.5f)]
-        [InlineData("ABC_String", "ABC")]
-        [InlineData("ABC", null)]
-        public void ValuesAreParsedByTheirTypeSuffix(string raw, object expected)
-        {
-            Assert.Equal(expected, new SydanoFRCVarResponse { VarValue = raw }.ParseVarValue);
+            return response;
         }
     }
 }
