@@ -1,4 +1,5 @@
 using System;
+using System.Globalization;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -65,6 +66,15 @@ namespace Tests
 
             Assert.Equal("R[9]=17 - Operazione eseguita con successo.", written);
             Assert.Equal("R[9] lettura successo con valore 17_Int", read);
+
+            written = DecimalComma.Run(() => IoOperation(FRCVarType.NumericReg, FRCVarOperation.Write, 9, dialog =>
+            {
+                Find<TextBox>(dialog, "valueTextBox").Text = "2,5";
+            }));
+            read = IoOperation(FRCVarType.NumericReg, FRCVarOperation.Read, 9, null);
+
+            Assert.Equal("R[9]=2.5 - Operazione eseguita con successo.", written);
+            Assert.Equal("R[9] lettura successo con valore 2.5_Real", read);
         }
 
         [Fact]
@@ -93,10 +103,17 @@ namespace Tests
             string written = SystemVarOperation("$TEST_NAME", FRCVarOperation.Write, FRCVarValueType.String, "abc");
             string read = SystemVarOperation("$TEST_NAME", FRCVarOperation.Read, FRCVarValueType.None, null);
             string cancelled = SystemVarOperation("$TEST_NUMBER", FRCVarOperation.Write, FRCVarValueType.Integer, "12a");
+            string real = DecimalComma.Run(() =>
+            {
+                SystemVarOperation("$TEST_REAL", FRCVarOperation.Write, FRCVarValueType.Float, "1,5");
+                return SystemVarOperation("$TEST_REAL", FRCVarOperation.Read, FRCVarValueType.None, null);
+            });
 
-            Assert.Equal("$TEST_NAME scritto con il valore ABC - Operazione eseguita con successo", written);
-            Assert.Equal("Read: $TEST_NAME - Value: ABC_String" + Environment.NewLine +
-                "Type: System.String" + Environment.NewLine + "Value: ABC", read);
+            Assert.Equal("$TEST_NAME scritto con il valore abc - Operazione eseguita con successo", written);
+            Assert.Equal("Read: $TEST_NAME - Value: abc_String" + Environment.NewLine +
+                "Type: System.String" + Environment.NewLine + "Value: abc", read);
+            Assert.Equal("Read: $TEST_REAL - Value: 1.5_Real" + Environment.NewLine +
+                "Type: " + typeof(float?) + Environment.NewLine + "Value: 1,5", real);
             Assert.Equal("Richiesta dell'utente annullata", cancelled);
         }
 
@@ -173,6 +190,7 @@ namespace Tests
                     error = e;
                 }
             });
+            thread.CurrentCulture = CultureInfo.CurrentCulture;
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
             Assert.True(thread.Join(TimeSpan.FromSeconds(30)), "the panel did not finish");

@@ -24,6 +24,7 @@ namespace Tests
 
             Assert.Equal(type, response.ParsedValueType);
             Assert.Equal(expected, response.ParseVarValue);
+            Assert.Equal(expected, DecimalComma.Run(() => response.ParseVarValue));
         }
     }
 }

@@ -102,8 +102,7 @@ namespace FRStatusViewerControl
         public IAsyncRelayCommand<string> SearchCommandAsync { get; set; }
         private async Task SearchCommandExecute(string code)
         {
-            // The code is appended to the query without encoding, so characters such as '&' or
-            // spaces change the request.
+            // The code is escaped, so characters such as '&' or spaces stay in its query value.
             const string requestUri = @"http://developer.go.kr/openapi/openApiXmlService/zipcode/getCheckNum?number=";
             // An empty or null code clears the result without making a request.
             if (string.IsNullOrEmpty(code) == true)
@@ -115,7 +114,7 @@ namespace FRStatusViewerControl
             HttpWebResponse response = null;
             try
             {
-                var request = (HttpWebRequest)WebRequest.Create(requestUri + code);
+                var request = (HttpWebRequest)WebRequest.Create(requestUri + System.Uri.EscapeDataString(code));
                 request.Method = "GET";
                 request.Accept = @"application/json";
 

@@ -64,8 +64,8 @@ namespace SystemVarInput
         private void okButton_Click(object sender, EventArgs e)
         {
             string selectedType = typeComboBox.SelectedItem.ToString();
-            // Input is upper-cased before every branch, so string values are also returned in
-            // upper case, e.g. "abc" becomes "ABC".
+            // Input is upper-cased for the Boolean, Integer and Float branches; a String value
+            // keeps its case.
             string input = valueTextBox.Text.Trim().ToUpper();
 
             if (selectedType == FRCVarValueType.Boolean.ToString())
@@ -109,7 +109,7 @@ namespace SystemVarInput
             if (selectedType == FRCVarValueType.String.ToString())
             {
                 SetValueType(typeof(string));
-                SetValue(input);
+                SetValue(valueTextBox.Text.Trim());
             }
 
             Close();

@@ -81,9 +81,8 @@ namespace Sydano.Communication.Robot
                 else if (VarValue.EndsWith("_Real"))
                 {
                     float num = 0;
-                    // float.TryParse uses the current culture, so "1.5_Real" may fail to parse, or
-                    // parse differently, where the decimal separator is a comma.
-                    if (float.TryParse(VarValue.Replace("_Real", string.Empty), out num))
+                    // The controller writes a decimal point whatever the machine's regional settings.
+                    if (float.TryParse(VarValue.Replace("_Real", string.Empty), System.Globalization.NumberStyles.Float | System.Globalization.NumberStyles.AllowThousands, System.Globalization.CultureInfo.InvariantCulture, out num))
                     {
                         return num;
                     }

@@ -206,10 +206,8 @@ namespace Sydano.Communication.Robot
         /// </param>
         public SydanoFRVarProxy CreateRaiseSystemAlarmRequest(string ip,string alarmText)
         {
-            // UrlPathEncode escapes characters that cannot appear in a URL path, such as spaces,
-            // but not query characters like '&' or '='. Text containing these can still split the
-            // query. Only the alarm text is encoded here.
-            alarmText = System.Web.HttpUtility.UrlPathEncode(alarmText);
+            // The alarm text is escaped, '&' and '=' too, so that it stays one query value.
+            alarmText = Uri.EscapeDataString(alarmText);
             return new SydanoFRVarProxy(
                 GetFRCVarOperationString(ip, FRCVarType.Alarm, FRCVarOperation.Write) +
                 "RaiseAlarm=0&AlarmText="+ alarmText
@@ -297,7 +295,7 @@ namespace Sydano.Communication.Robot
         {
             return new SydanoFRVarProxy(
                 GetFRCVarOperationString(ip, FRCVarType.SystemVar, FRCVarOperation.Write) +
-                string.Format("VarName={0}&VarValue={1}", varName, varValue)
+                string.Format(System.Globalization.CultureInfo.InvariantCulture, "VarName={0}&VarValue={1}", varName, varValue)
                 );
         }
 
@@ -317,11 +315,11 @@ namespace Sydano.Communication.Robot
         [Obsolete("Please use float type as varValue, not double type")]
         public SydanoFRVarProxy CreateWriteSystemVarRequest(string ip, string varName, double varValue)
         {
-            // Formatted with the same culture rules as the float overload; the double is passed at
+            // Formatted with a decimal point like the float overload; the double is passed at
             // full precision rather than converted to float.
             return new SydanoFRVarProxy(
                 GetFRCVarOperationString(ip, FRCVarType.SystemVar, FRCVarOperation.Write) +
-                string.Format("VarName={0}&VarValue={1}", varName, varValue)
+                string.Format(System.Globalization.CultureInfo.InvariantCulture, "VarName={0}&VarValue={1}", varName, varValue)
                 );
         }
 
@@ -340,12 +338,11 @@ namespace Sydano.Communication.Robot
         /// </param>
         public SydanoFRVarProxy CreateWriteSystemVarRequest(string ip, string varName, string varValue)
         {
-            // The string value is appended without encoding, so characters such as '&', '#' or
-            // spaces in it alter the query.
+            // The string value is escaped, so characters such as '&', '#' or spaces stay in it.
             return new SydanoFRVarProxy(
                 GetFRCVarOperationString(ip, FRCVarType.SystemVar, FRCVarOperation.Write) +
                 "VarName=" + varName +
-                "&VarValue=" + varValue
+                "&VarValue=" + Uri.EscapeDataString(varValue)
                 );
         }
 

@@ -102,7 +102,7 @@ namespace Sydano.Communication.Robot {
                 if(varType == FRCVarType.NumericReg.ToString()) {
                     NumericInput.RegisterValueForm cntrl = new NumericInput.RegisterValueForm();
                     cntrl.ShowDialog();
-                    val = cntrl.RegValue.ToString();
+                    val = cntrl.RegValue.ToString(System.Globalization.CultureInfo.InvariantCulture);
                     cntrl.Dispose();
 
                     // The register value travels as the text of the dialog's RegValue, not as a
