@@ -16,7 +16,7 @@ namespace FRStatusViewerControl
         /// Every flag read compares its raw value against this one string; a read that succeeds
         /// with any other value counts as false.
         /// </summary>
-        private static readonly string Success = SydanoFRVarProxy._FactorySP1_5.Running;
+        private static readonly string Success = SydanoFRVarProxy.StatusNames.PointOn;
 
         private readonly IServiceProvider services;
 
@@ -37,7 +37,7 @@ namespace FRStatusViewerControl
             StatusViewModel vm = Services.GetService<StatusViewModel>();
             // Sets a static on the proxy factory before the first request, so it must precede the
             // loop.
-            SydanoFRVarProxyFactory.KarelProgameName = SydanoFRVarProxy._FactorySP1_5.InitVar;
+            SydanoFRVarProxyFactory.KarelProgameName = SydanoFRVarProxy.StatusNames.KarelProgram;
             Task.Factory.StartNew(() =>
             {
                 while (true)
@@ -55,7 +55,7 @@ namespace FRStatusViewerControl
                             continue;
 
                         }
-                        var response = SydanoFRVarProxy.Factory.CreateReadSystemVarRequest(ipAdd, SydanoFRVarProxy._FactorySP1_5.FileName).GetResponse();
+                        var response = SydanoFRVarProxy.Factory.CreateReadSystemVarRequest(ipAdd, SydanoFRVarProxy.StatusNames.FileName).GetResponse();
                         // A failed read shows an empty file name rather than keeping the previous
                         // one.
                         if (response.OperationOk == true)
@@ -163,7 +163,7 @@ namespace FRStatusViewerControl
                             vm.LatestAlarm = alarm.VarValue;
                         }
 
-                        var program = SydanoFRVarProxy.Factory.CreateReadSystemVarRequest(ipAdd, SydanoFRVarProxy._FactorySP1_5.ProgramVar).GetResponse();
+                        var program = SydanoFRVarProxy.Factory.CreateReadSystemVarRequest(ipAdd, SydanoFRVarProxy.StatusNames.ProgramVar).GetResponse();
                         if (program.OperationOk == true)
                         {
                             vm.CurrentProg = (string)program.ParseVarValue;

@@ -39,17 +39,17 @@ namespace Sydano.Communication.Robot
         /// <summary>
         /// Names on the robot that the status viewer reads, and the raw value of a point that is on.
         /// </summary>
-        public static class _FactorySP1_5
+        public static class StatusNames
         {
             /// <summary>
             /// VarValue of an operator panel point that is on.
             /// </summary>
-            public const string Running = "True_Boolean";
+            public const string PointOn = "True_Boolean";
 
             /// <summary>
             /// Name of the KAREL helper program on the robot.
             /// </summary>
-            public const string InitVar = "FanucVarF";
+            public const string KarelProgram = "FanucVarF";
 
             /// <summary>
             /// System variable that holds the selected file's name.
