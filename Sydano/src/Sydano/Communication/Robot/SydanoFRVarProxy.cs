@@ -83,13 +83,13 @@ namespace Sydano.Communication.Robot
         }
 
         /// <summary>
-        /// Query if this  object has guessed service u r.
+        /// Query if this object has a full URL.
         /// </summary>
         ///
         /// <returns>
-        /// true if guessed service u r, false if not.
+        /// true if it has a full URL, false if not.
         /// </returns>
-        private bool HasGuessedServiceURL()
+        private bool HasFullUrl()
         {
             // A non-null address passes only when it has "://"; GetResponse throws
             // FormatException unless this returns true.
@@ -127,7 +127,7 @@ namespace Sydano.Communication.Robot
                 ErrorMsg = string.Empty
             };
 
-            if (!this.HasGuessedServiceURL())
+            if (!this.HasFullUrl())
             {
                 throw new FormatException("please set full url ");
             }
@@ -136,7 +136,6 @@ namespace Sydano.Communication.Robot
             // Runs on every call and changes process-wide state through reflection, so it affects
             // all web requests in the process.
             TryDisableHttpRequestHeaderCheck(true);
-            var webClient = new WebClient();
             string data = null;
             HttpWebRequest request = HttpWebRequest.CreateHttp(this.fullUrl);
             request.Method = "GET";
@@ -245,14 +244,14 @@ namespace Sydano.Communication.Robot
 
                 if (classType != null)
                 {
-                    var propertyInfo = classType.GetProperty("RestrictedHeaders", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic)?.GetValue(null);
+                    var restrictedHeaders = classType.GetProperty("RestrictedHeaders", System.Reflection.BindingFlags.Static | System.Reflection.BindingFlags.NonPublic)?.GetValue(null);
 
-                    if (propertyInfo != null)
+                    if (restrictedHeaders != null)
                     {
                         System.Reflection.FieldInfo fieldInfo = classType.GetField("s_RestrictedHeaders", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance);
                         if (fieldInfo != null)
                         {
-                            fieldInfo.SetValue(propertyInfo, bTryDisable);
+                            fieldInfo.SetValue(restrictedHeaders, bTryDisable);
                         }
                     }
                 }
