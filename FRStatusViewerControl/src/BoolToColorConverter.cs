@@ -24,7 +24,7 @@ namespace FRStatusViewerControl
             SolidColorBrush val = (SolidColorBrush)value;
             // Only the exact shared Green brush maps back to true; any other brush, including an
             // equal-looking one, gives false.
-            return val == Brushes.Green ? true : false;
+            return val == Brushes.Green;
         }
     }
 }

@@ -73,7 +73,7 @@ namespace SystemVarInput
                 SetValueType(typeof(bool));
                 // Only "TRUE" or "ON" (any case) give true; anything else, including the default
                 // "OFF" and empty text, gives false.
-                SetValue(input == "TRUE" || input == "ON" ? true : false);
+                SetValue(input == "TRUE" || input == "ON");
             }
 
             if (selectedType == FRCVarValueType.Integer.ToString())
